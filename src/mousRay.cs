@@ -38,6 +38,7 @@ public class mousRay : MonoBehaviour
     public Vector3 MultiMpos;
     public Vector3 MultiRpos;
     public Vector3 MultiRot;
+    void Start() { LateStart(); }
    public void LateStart()
     {
         // GetInt returns 0 when the "player" key is absent, so the first child and Controls[0] are
